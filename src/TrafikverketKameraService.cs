@@ -58,6 +58,7 @@ namespace TrafikverketKamera
 
             _httpClient = new HttpClient();
             string baseAddress = "https://api.trafikinfo.trafikverket.se/";
+            baseAddress = Environment.GetEnvironmentVariable("TRAFIKVERKET_API_URL") ?? baseAddress;
             _httpClient.BaseAddress = new Uri(baseAddress);
         }
 

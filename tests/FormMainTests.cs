@@ -1,7 +1,8 @@
 /*
  * Drives FormMain as the program joins it: the form creates its own service, and controls are
  * found by their designer names. All FormMain tests stay in this one class, so they share one
- * thread under Mono.
+ * thread under Mono. The camera tests need the API stand-in: run them through
+ * stubs/trafikverket_api.py, which serves the cameras in stubs/cameras.json.
  */
 using System.Windows.Forms;
 using Xunit;
@@ -10,21 +11,79 @@ namespace TrafikverketKamera.Tests
 {
     public class FormMainTests
     {
+        private static T Control<T>(Form form, string name) where T : Control => (T)form.Controls[name];
+
+        private static FormMain FetchCounty(int lanNr)
+        {
+            var form = new FormMain();
+            form.Show();
+            Control<ComboBox>(form, "LocationComboBox").SelectedValue = lanNr;
+            Control<Button>(form, "TrafikbildButton").PerformClick();
+            return form;
+        }
+
         [Fact]
         public void LoadListsTheCountiesAndSetsTheLinks()
         {
             using var form = new FormMain();
             form.Show();
 
-            var lan = (ComboBox)form.Controls["LocationComboBox"];
+            var lan = Control<ComboBox>(form, "LocationComboBox");
             Assert.Equal(21, lan.Items.Count);
             Assert.Equal("Stockholms län", lan.Text);
             Assert.IsType<Lan>(lan.SelectedItem);
 
-            var kaffe = (LinkLabel)form.Controls["KopMigEnKoppKaffeLabel"];
+            var kaffe = Control<LinkLabel>(form, "KopMigEnKoppKaffeLabel");
             Assert.Equal("https://www.paypal.com/donate/?hosted_button_id=EXAMPLEBUTTONID", Assert.Single(kaffe.Links.Cast<LinkLabel.Link>()).LinkData);
-            var author = (LinkLabel)form.Controls["AuthorLinkLabel"];
+            var author = Control<LinkLabel>(form, "AuthorLinkLabel");
             Assert.Equal("mailto:kontakt@support.example", Assert.Single(author.Links.Cast<LinkLabel.Link>()).LinkData);
+        }
+
+        [Fact]
+        public void FetchListsTheCamerasOfTheChosenCountyOnly()
+        {
+            using (var form = FetchCounty(14))
+            {
+                var names = Control<ListBox>(form, "OrterListBox").Items.Cast<KameraOrt>().Select(k => k.Name);
+                Assert.Equal(new[] { "E6 Tingstadstunneln", "E20 Alingsås" }, names);
+            }
+            using (var form = FetchCounty(9))
+            {
+                Assert.Empty(Control<ListBox>(form, "OrterListBox").Items);
+            }
+        }
+
+        [Fact]
+        public void FetchShowsTheFirstCameraAndSelectingShowsAnother()
+        {
+            using var form = FetchCounty(1);
+            var orter = Control<ListBox>(form, "OrterListBox");
+            var location = Control<Label>(form, "LocationLabel");
+
+            Assert.Equal(0, orter.SelectedIndex);
+            Assert.Equal("E4 vid Norrtull, norrgående", location.Text);
+            Assert.NotNull(Control<PictureBox>(form, "TrafikKameraPictureBox").Image);
+
+            orter.SelectedIndex = 2;
+            Assert.Equal("E18 vid Danderyds sjukhus", location.Text);
+        }
+
+        [Fact]
+        public void UpdateQueriesTheSelectedCameraAgain()
+        {
+            using var form = FetchCounty(14);
+            var location = Control<Label>(form, "LocationLabel");
+            location.Text = "";
+
+            Control<Button>(form, "UpdateKameraButton").PerformClick();
+
+            Assert.Equal("E6 vid Tingstadstunneln, norra mynningen", location.Text);
+        }
+
+        [Fact]
+        public void CameraQueryGivesNullWhenTheReplyIsNotJson()
+        {
+            Assert.Null(new TrafikverketKameraService().HamtaKamerabildPaNytt("CAM_1_001\""));
         }
     }
 }

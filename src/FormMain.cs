@@ -57,7 +57,15 @@ namespace TrafikverketKamera
 
             // Fills _service.Kameror as a side effect; the lines below read that property rather
             // than a return value.
-            _service.HamtaOrterMedUtplaceradeKamerorBaseratPaLan(selLan.LanNr);
+            try
+            {
+                _service.HamtaOrterMedUtplaceradeKamerorBaseratPaLan(selLan.LanNr);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("Kunde inte hämta kameror");
+                return;
+            }
 
             List<KameraOrt> orter = new List<KameraOrt>();
 
@@ -125,13 +133,14 @@ namespace TrafikverketKamera
             try
             {
                 if (string.IsNullOrEmpty(picLoc)) return;
-                // Load fetches the image from the URL in the reply; any exception while loading
-                // ends the method without a message, unlike a failed camera query above.
+                // Load fetches the image from the URL in the reply; if loading fails, the previous
+                // camera's photo is cleared and a message is shown, as for a failed query above.
                 TrafikKameraPictureBox.Load(picLoc);
             }
             catch (Exception)
             {
-
+                TrafikKameraPictureBox.Image = null;
+                MessageBox.Show("Kunde inte ladda kamerabild");
                 return;
             }
         }

@@ -22,6 +22,22 @@ namespace TrafikverketKamera.Tests
             return form;
         }
 
+        private int _messages;
+
+        // Closes each message box from inside its modal loop, and counts them.
+        private System.Windows.Forms.Timer CloseMessageBoxes()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200, Enabled = true };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is FormMain));
+                if (box == null) return;
+                _messages++;
+                box.Close();
+            };
+            return timer;
+        }
+
         [Fact]
         public void LoadListsTheCountiesAndSetsTheLinks()
         {
@@ -51,6 +67,25 @@ namespace TrafikverketKamera.Tests
             {
                 Assert.Empty(Control<ListBox>(form, "OrterListBox").Items);
             }
+        }
+
+        [Fact]
+        public void AFetchThatFailsIsReportedWithAMessage()
+        {
+            // The stand-in answers 404 in plain text under any other path.
+            string? api = Environment.GetEnvironmentVariable("TRAFIKVERKET_API_URL");
+            Environment.SetEnvironmentVariable("TRAFIKVERKET_API_URL", api + "saknas/");
+            using var timer = CloseMessageBoxes();
+            try
+            {
+                using var form = FetchCounty(1);
+                Assert.Empty(Control<ListBox>(form, "OrterListBox").Items);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TRAFIKVERKET_API_URL", api);
+            }
+            Assert.Equal(1, _messages);
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace TrafikverketKamera
             postAsyncResult.Wait();
             var readKameraTask = postAsyncResult.Result.Content.ReadAsStringAsync();
             readKameraTask.Wait();
-            string jsonKamera = readKameraTask.Result.ToString();
+            string jsonKamera = readKameraTask.Result;
 
             // A reply whose JSON lacks the expected members leaves RESPONSE or RESULT null, which
             // the form checks before reading.
@@ -104,7 +104,7 @@ namespace TrafikverketKamera
                 postAsyncResult.Wait();
                 var readKameraTask = postAsyncResult.Result.Content.ReadAsStringAsync();
                 readKameraTask.Wait();
-                string jsonKamera = readKameraTask.Result.ToString();
+                string jsonKamera = readKameraTask.Result;
 
                 return JsonSerializer.Deserialize<KameraRoot>(jsonKamera);
 
